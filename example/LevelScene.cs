@@ -137,7 +137,7 @@ public static class LevelScene
         }
         UserData user = Main.Sington().GetUserData();
 
-        GameObject truck = Vehicle("Bus/" + user.nowCar, new Vector3(0, 0, 0));
+        GameObject truck = Vehicle(user.nowCar, new Vector3(0, 0, 0));
         TruckAni truckAni = truck.AddComponent<TruckAni>();
         truckAni.bed = Make("Bed", truck).transform;
         truck.AddComponent<FullTruckAnimation>().enabled = false;
@@ -146,14 +146,14 @@ public static class LevelScene
         dumpArea.pitArea = Pit("TruckPit", truck);
         dumpArea.transferZone = Make("TransferZone", dumpArea.gameObject);
 
-        GameObject loader = Vehicle("Bus/" + user.nowLoader, new Vector3(6, 0, 0));
+        GameObject loader = Vehicle(user.nowLoader, new Vector3(6, 0, 0));
         loader.AddComponent<LoaderAutoLoad>();
         loader.AddComponent<SnowClearer>();
         LoaderArea shovel = Add<LoaderArea>("Shovel", loader);
         shovel.pitArea = Pit("ShovelPit", shovel.gameObject);
         shovel.partices = Add<ParticleSystem>("Spill", shovel.gameObject);
 
-        GameObject digger = Vehicle("Bus/" + user.nowDump, new Vector3(-6, 0, 0));
+        GameObject digger = Vehicle(user.nowDump, new Vector3(-6, 0, 0));
         DiggerControl diggerControl = digger.AddComponent<DiggerControl>();
         diggerControl.groundArea = Pit("DiggerPit", digger);
         diggerControl.particle = Make("DigParticle", digger, false);
@@ -174,18 +174,20 @@ public static class LevelScene
             water.waterWave = Add<ParticleSystem>(side + "Wave", water.gameObject);
             tracks.particles.Add(Add<ParticleSystem>(side + "Dust", water.gameObject));
         }
+        foreach (GameObject vehicle in new[] { truck, loader, digger })
+        {
+            Resources.Register("Bus/" + vehicle.name, vehicle);
+        }
     }
 
-    // Registered under its path, named after its prefab.
-    static GameObject Vehicle(string path, Vector3 position)
+    static GameObject Vehicle(string name, Vector3 position)
     {
-        GameObject vehicle = Make(path.Substring(4));
+        GameObject vehicle = Make(name);
         vehicle.transform.position = position;
         vehicle.AddComponent<RCCCarControllerV2>().FrontLeftWheelCollider = Add<WheelCollider>("FrontLeftWheel", vehicle);
         vehicle.AddComponent<Rigidbody>();
         vehicle.AddComponent<MiniMapPoint>();
         Make("CameraTarget", vehicle).transform.localPosition = new Vector3(0, 2, 0);
-        Resources.Register(path, vehicle);
         return vehicle;
     }
 
