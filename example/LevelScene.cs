@@ -29,13 +29,10 @@ public static class LevelScene
         return Make(name, parent).AddComponent<T>();
     }
 
-    static Button Click(string name, GameObject parent, params System.Action[] clicks)
+    static Button Click(string name, GameObject parent, System.Action click)
     {
         Button button = Add<Button>(name, parent);
-        foreach (System.Action click in clicks)
-        {
-            button.onClick.AddListener(click);
-        }
+        button.onClick.AddListener(click);
         return button;
     }
 
