@@ -25,7 +25,7 @@ namespace JointItems
             {
                 if (step.joint != null)
                 {
-                    step.joint.rotation = Quaternion.Euler(step.angles.x, step.angles.y, step.angles.z);
+                    step.joint.localRotation = Quaternion.Euler(step.angles.x, step.angles.y, step.angles.z);
                 }
                 if (step.target != null && !string.IsNullOrEmpty(step.message))
                 {

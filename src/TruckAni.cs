@@ -8,6 +8,6 @@ public class TruckAni : MonoBehaviour
     //tips the truck bed open
     public void Open()
     {
-        bed.rotation = Quaternion.Euler(openAngle, 0, 0);
+        bed.localRotation = Quaternion.Euler(openAngle, 0, 0);
     }
 }

@@ -11,6 +11,7 @@ public class DiggerTests : SceneTest
         rule.isChangeFullTruck = true;
         DiggerControl digger = rule.userDigger.GetComponent<DiggerControl>();
         rule.userDigger.canControl = true;
+        rule.userDigger.transform.rotation = Quaternion.Euler(0, 90, 0);
         Post("startAction");
         Frames(20);
         Assert.True(rule.isDiggerAnimationing);
@@ -20,7 +21,7 @@ public class DiggerTests : SceneTest
         Frames(15);
         Assert.True(digger.particle.activeSelf);
         Assert.True(rule.userCar.GetComponent<FullTruckAnimation>().enabled);
-        Assert.Equal(-20, Find("Arm").transform.rotation.eulerAngles.x);
+        Assert.Equal(new Vector3(-20, 90, 0), Find("Arm").transform.rotation.eulerAngles);
         Assert.Equal("UnLoadObject", View());
         Frames(15);
         Assert.Equal(1, digger.groundArea.value);

@@ -117,9 +117,10 @@ public class VehicleTests : SceneTest
         Assert.False(rule.unloadBtn.gameObject.activeSelf);
         Post("DumpTruckBeginUnloadMission");
         Assert.True(rule.unloadBtn.gameObject.activeSelf);
+        rule.userCar.transform.rotation = Quaternion.Euler(0, 90, 0);
         Click("Unload");
         Assert.False(Find("UnLoadff").activeSelf);
-        Assert.Equal(-50, rule.userCar.GetComponent<TruckAni>().bed.rotation.eulerAngles.x);
+        Assert.Equal(new Vector3(-50, 90, 0), rule.userCar.GetComponent<TruckAni>().bed.rotation.eulerAngles);
         Assert.False(rule.unloadBtn.interactable);
         Assert.Equal("Camera5", View());
         Post("DumpTruckUnloadMissionOver");

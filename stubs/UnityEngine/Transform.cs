@@ -1,4 +1,5 @@
-// Stand-in for Unity's engine (not rebuilt): position, rotation, scale and the hierarchy; rotation and scale do not carry to children.
+// Stand-in for Unity's engine (not rebuilt): position, rotation, scale and the hierarchy. A child's rotation adds its Euler
+// angles to its parent's, exact for turns about one axis, the only kind this project makes; scale does not carry to children.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +11,7 @@ namespace UnityEngine
         Transform parentTransform;
         internal List<Transform> children = new List<Transform>();
         public Vector3 localPosition;
-        public Quaternion rotation;
+        public Quaternion localRotation;
         public Vector3 localScale = new Vector3(1, 1, 1);
 
         public Vector3 position
@@ -19,12 +20,19 @@ namespace UnityEngine
             set { localPosition = parentTransform == null ? value : value - parentTransform.position; }
         }
 
+        public Quaternion rotation
+        {
+            get { return parentTransform == null ? localRotation : new Quaternion { eulerAngles = parentTransform.rotation.eulerAngles + localRotation.eulerAngles }; }
+            set { localRotation = parentTransform == null ? value : new Quaternion { eulerAngles = value.eulerAngles - parentTransform.rotation.eulerAngles }; }
+        }
+
         public Transform parent
         {
             get { return parentTransform; }
             set
             {
                 Vector3 worldPosition = position;
+                Quaternion worldRotation = rotation;
                 if (parentTransform != null)
                 {
                     parentTransform.children.Remove(this);
@@ -35,6 +43,7 @@ namespace UnityEngine
                     value.children.Add(this);
                 }
                 position = worldPosition;
+                rotation = worldRotation;
             }
         }
 
