@@ -15,7 +15,7 @@ public class SelectorTagAndLayerCondition : SelectorCondition
     }
 
     [ContextMenu("Cull Result")]
-    public void CullResult()
+    public override void CullResult()
     {
         if (null == targetSelector)
         {

@@ -30,7 +30,7 @@ public class SelectorTests : SceneTest
         condition.parentKeyWords.Add("Quarry");
         Selection.objects = new Object[] { Find("Rock_B") };
         condition.AddNameToExceptList();
-        condition.CullResult();
+        ((SelectorCondition)condition).CullResult();
         Assert.Equal(new[] { "Arrow", "Rock_A" }, Results(condition));
         Selection.objects = new Object[] { Find("Rock_A") };
         condition.AddNameToExpectList();
@@ -63,7 +63,7 @@ public class SelectorTests : SceneTest
     {
         SelectorTagAndLayerCondition condition = Condition<SelectorTagAndLayerCondition>("TagAndLayerSelector");
         condition.exceptTags.Add("Plant");
-        condition.CullResult();
+        ((SelectorCondition)condition).CullResult();
         Assert.Equal(new[] { "Arrow", "Rock_A", "Rock_B" }, Results(condition));
         condition.expectLayers = 1 << 8 | 1 << 9;
         condition.CullResult();
@@ -81,7 +81,7 @@ public class SelectorTests : SceneTest
         Assert.Contains("Info", Results(condition));
         Select("Arial", "Bold");
         condition.AddToExpectSpriteList();
-        condition.CullResult();
+        ((SelectorCondition)condition).CullResult();
         Assert.Equal(new[] { "Label_A", "Label_B" }, Results(condition));
         Select("Bold");
         condition.AddToExceptSpriteList();
@@ -99,6 +99,7 @@ public class SelectorTests : SceneTest
         Assert.Equal(new[] { "Arrow", "Bush_A", "Rock_A" }, Results(condition));
         condition.flag = 0;
         condition.targetValue = 90;
+        Find("Field").transform.rotation = Quaternion.Euler(0, 45, 0);
         condition.CullTranformLocalRotationY();
         Assert.Equal(new[] { "Bush_A" }, Results(condition));
         condition.flag = 1;
