@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
+#if UNITY_EDITOR
 using UnityEditor;
+#endif
 using UnityEngine;
 
 public class GameObjectSelector : MonoBehaviour
@@ -17,6 +19,10 @@ public class GameObjectSelector : MonoBehaviour
 
     public static List<T> GetSelectedTypeObject<T>() where T : Object
     {
+#if UNITY_EDITOR
         return Selection.objects.OfType<T>().ToList();
+#else
+        return new List<T>();
+#endif
     }
 }
