@@ -89,5 +89,9 @@ public class DiggerWheelContral : MonoBehaviour
                 }
             }
         }
+        else
+        {
+            stopParticles();
+        }
     }
 }
